@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
-using Common;
+using Raltanex.MyRepositoryServerConfig;
 using Raltanex.MyRepository;
 using Raltanex.MyRepository.Utils;
 using Raltanex.MyRepository.Utils.Exceptions;
