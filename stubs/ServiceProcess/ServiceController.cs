@@ -1,6 +1,6 @@
 // Stand-in for the Windows service control manager's System.ServiceProcess.ServiceController,
 // built in place of the framework's assembly where the OS is not Windows (Mono's own throws there).
-// The service is the program named after ServiceName beside this assembly: Start launches it
+// The service is the program named after ServiceName beside the configurator: Start launches it
 // under mono, Status is Running while that program runs and listens on the TCP port of the
 // ServerSettings.xml beside it, Stop ends it. A server started by hand is seen the same way.
 using System.Diagnostics;
@@ -48,7 +48,7 @@ public class ServiceController : IDisposable
   {
     get
     {
-      return Path.GetDirectoryName(typeof(ServiceController).Assembly.Location);
+      return AppDomain.CurrentDomain.BaseDirectory;
     }
   }
 
@@ -117,16 +117,20 @@ public class ServiceController : IDisposable
   }
 
   /// <summary>
-  /// Ids of the processes whose command line runs the service program.
+  /// Ids of the processes whose command line runs the service program of this folder, named by
+  /// its full path or by a path relative to the folder it was started from.
   /// </summary>
   private int[] FindProcessIds()
   {
-    string program = ServiceName + ".exe";
+    string program = Path.Combine(Folder, ServiceName + ".exe");
     return Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(name => name.All(char.IsDigit)).Where(name =>
     {
       try
       {
-        return File.ReadAllText("/proc/" + name + "/cmdline").Split('\0').Any(arg => Path.GetFileName(arg) == program);
+        string startFolder = File.ReadAllText("/proc/" + name + "/environ").Split('\0')
+            .Where(variable => variable.StartsWith("PWD=")).Select(variable => variable.Substring(4)).FirstOrDefault() ?? "/";
+        return File.ReadAllText("/proc/" + name + "/cmdline").Split('\0')
+            .Any(arg => arg.EndsWith(".exe") && Path.GetFullPath(Path.Combine(startFolder, arg)) == program);
       }
       catch (SystemException)
       {

@@ -44,8 +44,8 @@ public sealed class ServerScope : IDisposable
 
   public void Dispose()
   {
-    new ServiceController { ServiceName = "MyRepositoryServer" }.Stop();
     File.WriteAllText(FormHarness.SettingsPath, original);
+    new ServiceController { ServiceName = "MyRepositoryServer" }.Stop();
   }
 }
 }
