@@ -703,6 +703,7 @@ public partial class MainForm
         this.tstxbIndexKeyFilter.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
         this.tstxbIndexKeyFilter.Name = "tstxbIndexKeyFilter";
         resources.ApplyResources(this.tstxbIndexKeyFilter, "tstxbIndexKeyFilter");
+        this.tstxbIndexKeyFilter.TextBox.MinimumSize = new System.Drawing.Size(150, 0);
         this.tstxbIndexKeyFilter.TextChanged += new System.EventHandler(this.tstxbIndexKeyFilter_TextChanged);
         // 
         // toolStripLabel1

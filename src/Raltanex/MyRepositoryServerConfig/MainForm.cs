@@ -939,10 +939,10 @@ public partial class MainForm : BaseForm
   private void linkLabelHelp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
   {
     //Language translation is available??
-    string documentationFile = string.Format(@"{0}\Documentation\{1}\Documentation.html", Application.StartupPath, Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName);
+    string documentationFile = System.IO.Path.Combine(Application.StartupPath, "Documentation", Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName, "Documentation.html");
     if (!System.IO.File.Exists(documentationFile))
     {
-      documentationFile = string.Format(@"{0}\Documentation\Documentation.html", Application.StartupPath);
+      documentationFile = System.IO.Path.Combine(Application.StartupPath, "Documentation", "Documentation.html");
     }
     System.Diagnostics.Process.Start(documentationFile);
   }
