@@ -24,7 +24,7 @@ public enum ServiceControllerStatus
 /// <summary>
 /// Starts, stops and watches the service program.
 /// </summary>
-public class ServiceController : IDisposable
+public class ServiceController
 {
   private ServiceControllerStatus status = ServiceControllerStatus.Stopped;
 
@@ -107,13 +107,6 @@ public class ServiceController : IDisposable
       Thread.Sleep(200);
       Refresh();
     }
-  }
-
-  /// <summary>
-  /// Nothing to release.
-  /// </summary>
-  public void Dispose()
-  {
   }
 
   /// <summary>
