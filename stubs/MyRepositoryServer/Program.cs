@@ -162,12 +162,7 @@ public static class Program
         answer = Describe();
         break;
       case MptCommandsEnum.GU:
-        OrderedDictionary copy = new OrderedDictionary();
-        foreach (UserItem item in users.Values)
-        {
-          copy.Add(item.Id, item);
-        }
-        answer = copy;
+        answer = users;
         break;
       case MptCommandsEnum.USR:
         UserItem created = (UserItem)request.ByteData.BinaryDeserializeObject();

@@ -120,10 +120,15 @@ public class ServiceController
     {
       try
       {
+        string[] args = File.ReadAllText("/proc/" + name + "/cmdline").Split('\0')
+            .Where(arg => Path.GetFileName(arg) == Path.GetFileName(program)).ToArray();
+        if (args.Length == 0)
+        {
+          return false;
+        }
         string startFolder = File.ReadAllText("/proc/" + name + "/environ").Split('\0')
             .Where(variable => variable.StartsWith("PWD=")).Select(variable => variable.Substring(4)).FirstOrDefault() ?? "/";
-        return File.ReadAllText("/proc/" + name + "/cmdline").Split('\0')
-            .Any(arg => arg.EndsWith(".exe") && Path.GetFullPath(Path.Combine(startFolder, arg)) == program);
+        return args.Any(arg => Path.GetFullPath(Path.Combine(startFolder, arg)) == program);
       }
       catch (SystemException)
       {
