@@ -97,13 +97,18 @@ public class ServiceController
   }
 
   /// <summary>
-  /// Waits until the service reaches the given status.
+  /// Waits until the service reaches the given status; past the timeout, throws.
   /// </summary>
-  public void WaitForStatus(ServiceControllerStatus desiredStatus)
+  public void WaitForStatus(ServiceControllerStatus desiredStatus, TimeSpan timeout)
   {
+    DateTime end = DateTime.UtcNow + timeout;
     Refresh();
     while (status != desiredStatus)
     {
+      if (DateTime.UtcNow > end)
+      {
+        throw new TimeoutException("The service did not reach the status " + desiredStatus + " in time.");
+      }
       Thread.Sleep(200);
       Refresh();
     }

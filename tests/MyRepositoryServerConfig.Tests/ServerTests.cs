@@ -30,6 +30,8 @@ public class ServerTests
       Assert.Contains("TCP port: " + server.Port, harness.Get<TextBox>("textBoxDescription").Lines);
       Assert.True(harness.Get<TextBox>("txbDataFolder").ReadOnly);
       FormHarness.Pump(1200);
+      Assert.True(harness.Get<GroupBox>("gbUsers").Enabled);
+      Assert.True(harness.Get<ToolStrip>("toolStripIndexes").Enabled);
       Assert.Equal("http://" + harness.Get<TextBox>("txbServerIP").Text + ":8080/index", harness.Get<LinkLabel>("linkLabelWebUrl").Text);
       Assert.Equal("http://" + harness.Get<TextBox>("txbServerHostName").Text + ":8080/index", harness.Get<LinkLabel>("linkLabelWebUrlHostName").Text);
 
@@ -37,6 +39,22 @@ public class ServerTests
       FormHarness.PumpUntil(() => harness.Get<BoolToolStripStatusLabel>("tsStatusServerStarted").Text == Resources.T048);
       Assert.False(harness.Get<TextBox>("txbDataFolder").ReadOnly);
       Assert.Equal(Resources.T062, harness.Get<LinkLabel>("linkLabelWebUrl").Text);
+      Assert.False(harness.Get<GroupBox>("gbUsers").Enabled);
+      Assert.False(harness.Get<ToolStrip>("toolStripIndexes").Enabled);
+    }
+  }
+
+  [Fact]
+  public void Start_of_a_service_that_does_not_run_ends_in_the_error_box()
+  {
+    using (new ServerScope())
+    using (FormHarness harness = new FormHarness())
+    {
+      harness.Get<TextBox>("txbDataFolder").Text = Path.Combine(FormHarness.SettingsPath, "Data");
+      harness.Click("btnStartServer_Click");
+      Assert.Equal(1, harness.Answered);
+      Assert.Equal(Resources.T009, harness.Get<Button>("btnStartServer").Text);
+      Assert.False(harness.Get<GroupBox>("gbUsers").Enabled);
     }
   }
 

@@ -404,7 +404,7 @@ public partial class MainForm : BaseForm
       btnStartServer.Text = Raltanex.MyRepositoryServerConfig.Properties.Resources.T065;
       Application.DoEvents();
       serviceController.Start();
-      serviceController.WaitForStatus(ServiceControllerStatus.Running);
+      serviceController.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
       //Read Server settings
       serverSettings = new ServerSettings(serverSettingsPath);
 
@@ -629,15 +629,8 @@ public partial class MainForm : BaseForm
         netClient = null;
       }
 
-      if (netClient != null && netClient.Connected)
-      {
-        gbUsers.Enabled = serverStarted;
-      }
-
-      if (netClient != null)
-      {
-        toolStripIndexes.Enabled = netClient.Connected;
-      }
+      gbUsers.Enabled = serverStarted && netClient != null && netClient.Connected;
+      toolStripIndexes.Enabled = netClient != null && netClient.Connected;
 
       if (serverStarted)
       {
