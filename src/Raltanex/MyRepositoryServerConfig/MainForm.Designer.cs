@@ -128,7 +128,7 @@ public partial class MainForm
         this.tsConnectedService = new System.Windows.Forms.ToolStripStatusLabel();
         this.tsStatusGridCount = new System.Windows.Forms.ToolStripStatusLabel();
         this.serviceController = new System.ServiceProcess.ServiceController();
-        this.timerCheckSercerStatus = new System.Windows.Forms.Timer(this.components);
+        this.timerCheckServerStatus = new System.Windows.Forms.Timer(this.components);
         this.eventLog = new System.Diagnostics.EventLog();
         this.toolTipURL = new System.Windows.Forms.ToolTip(this.components);
         this.splitContainer1.Panel1.SuspendLayout();
@@ -932,11 +932,11 @@ public partial class MainForm
         // 
         this.serviceController.ServiceName = "MyRepositoryServer";
         // 
-        // timerCheckSercerStatus
+        // timerCheckServerStatus
         // 
-        this.timerCheckSercerStatus.Enabled = true;
-        this.timerCheckSercerStatus.Interval = 1000;
-        this.timerCheckSercerStatus.Tick += new System.EventHandler(this.timerCheckServerStatus_Tick);
+        this.timerCheckServerStatus.Enabled = true;
+        this.timerCheckServerStatus.Interval = 1000;
+        this.timerCheckServerStatus.Tick += new System.EventHandler(this.timerCheckServerStatus_Tick);
         // 
         // eventLog
         // 

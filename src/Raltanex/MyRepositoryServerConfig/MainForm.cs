@@ -68,7 +68,7 @@ public partial class MainForm : BaseForm
   private Label label5;
   private NumericUpDown numItemsInMemoryLimit;
   private ServiceController serviceController;
-  private System.Windows.Forms.Timer timerCheckSercerStatus;
+  private System.Windows.Forms.Timer timerCheckServerStatus;
   private Label label4;
   private TextBox txbRepositoryID;
   private Label lbPort;
@@ -365,7 +365,7 @@ public partial class MainForm : BaseForm
       netClient.StopClient();
     }
 
-    timerCheckSercerStatus.Enabled = false;
+    timerCheckServerStatus.Enabled = false;
 
     //save settings
     SaveSettings();
