@@ -334,8 +334,7 @@ public partial class MainForm : BaseForm
     netClient = new TcpNetClient(ipAddress, port);
     UserItem userItem = new UserItem("LocalConfigurator26041984");
     userItem.PasswordAsHash = SHA1.Create().ComputeHash(new byte[0]);
-    var repostoryUserBytes = netClient.Connect(userItem, 90000);
-    txbRepositoryID.Text = repostoryUserBytes.FirstObject.ToString();
+    txbRepositoryID.Text = netClient.Connect(userItem, 90000).FirstObject.ToString();
 
     //Reload users
     ReloadUsers();
@@ -558,7 +557,7 @@ public partial class MainForm : BaseForm
       netClient.SendDataCommand(MptCommandsEnum.UMU,
           new GenericDuoCBO<UserItem, bool>(userDetail.UserItem, userDetail.ChangePassword).BinarySerializeObject()
           );
-      UserItem userItem = (UserItem)CheckForServerPublicError(netClient.Receive()).ByteData.BinaryDeserializeObject();
+      CheckForServerPublicError(netClient.Receive());
     }
     ReloadUsers();
     listBoxUsers.SelectedIndex = index;
@@ -690,16 +689,16 @@ public partial class MainForm : BaseForm
   {
     int informationCount = eventLog.Entries.Cast<EventLogEntry>().Where(
             eventLogEntry => eventLogEntry.EntryType == EventLogEntryType.Information
-        ).Select(eventLogEntry => e).Count();
+        ).Count();
 
 
     int warningCount = eventLog.Entries.Cast<EventLogEntry>().Where(
             eventLogEntry => eventLogEntry.EntryType == EventLogEntryType.Warning
-        ).Select(eventLogEntry => e).Count();
+        ).Count();
 
     int errorCount = eventLog.Entries.Cast<EventLogEntry>().Where(
             eventLogEntry => eventLogEntry.EntryType == EventLogEntryType.Error
-        ).Select(eventLogEntry => e).Count();
+        ).Count();
 
     btnInformation.Text = string.Format(Resources.T041, informationCount);
     btnWarnings.Text = string.Format(Resources.T042, warningCount);
