@@ -477,7 +477,7 @@ public partial class MainForm : BaseForm
       try
       {
         serverSettings.TCPPort = int.Parse(cbPort.Text);
-        if (serverSettings.TCPPort > 65535 || serverSettings.TCPPort < 1)
+        if (serverSettings.TCPPort > IPEndPoint.MaxPort || serverSettings.TCPPort < 1)
         {
           throw new ArgumentOutOfRangeException();
         }
@@ -495,7 +495,7 @@ public partial class MainForm : BaseForm
       try
       {
         serverSettings.WebPort = int.Parse(cbWebPort.Text);
-        if (serverSettings.WebPort > 65535 || serverSettings.WebPort < 1)
+        if (serverSettings.WebPort > IPEndPoint.MaxPort || serverSettings.WebPort < 1)
         {
           throw new ArgumentOutOfRangeException();
         }
@@ -739,7 +739,7 @@ public partial class MainForm : BaseForm
   /// </summary>
   private void dataGridViewEvents_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
   {
-    if (e.ColumnIndex == 0) //EntryTypeImageColumn
+    if (e.ColumnIndex == EntryTypeImageColumn.Index)
     {
       try
       {
