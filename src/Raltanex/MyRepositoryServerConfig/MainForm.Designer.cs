@@ -952,8 +952,8 @@ public partial class MainForm
         this.Controls.Add(this.statusStrip);
         this.KeyPreview = true;
         this.Name = "MainForm";
-        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainServerForm_FormClosing);
-        this.Load += new System.EventHandler(this.MainServerForm_Load);
+        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
+        this.Load += new System.EventHandler(this.MainForm_Load);
         this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MainForm_KeyDown);
         this.splitContainer1.Panel1.ResumeLayout(false);
         this.splitContainer1.Panel2.ResumeLayout(false);

@@ -208,7 +208,7 @@ public partial class MainForm : BaseForm
   /// <summary>
   /// Load Main Form.
   /// </summary>
-  private void MainServerForm_Load(object sender, EventArgs e)
+  private void MainForm_Load(object sender, EventArgs e)
   {
     serverSettingsPath = serverSettings.ConfigFilePath;
     tsStatusServerStarted.Init(
@@ -357,7 +357,7 @@ public partial class MainForm : BaseForm
   /// <summary>
   /// Main server form closing event.
   /// </summary>
-  private void MainServerForm_FormClosing(object sender, FormClosingEventArgs e)
+  private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
   {
     if (netClient != null)
     {
